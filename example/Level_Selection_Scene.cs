@@ -50,8 +50,8 @@ public class Level_Selection_Scene {
 		}
 		if (press == "back") {
 			script.Back_Button_Pressed ();
-		} else if (script.Level_Buttons [int.Parse (press) - 1].GetComponent<Button> ().enabled) {
-			script.LoadLevel (int.Parse (press));
+		} else if (int.TryParse (press, out int level) && script.Level_Buttons [level - 1].GetComponent<Button> ().enabled) {
+			script.LoadLevel (level);
 			Console.WriteLine ("loading image shown: " + script.Loading_Image.activeSelf);
 		} else {
 			Console.WriteLine ("level " + press + " is locked");
